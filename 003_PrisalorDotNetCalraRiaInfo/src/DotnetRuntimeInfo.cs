@@ -8,7 +8,7 @@ namespace Prisalor.DotNet.CalraRia.Info
 	public class DotnetRuntimeInfo
 	{
 		/// <summary>
-		/// Each access returns a new Process object that is not disposed.
+		/// Each access returns a new Process object, which the caller disposes.
 		/// </summary>
 		private Process CurrentProcess
 			=>  Process.GetCurrentProcess()
@@ -23,7 +23,8 @@ namespace Prisalor.DotNet.CalraRia.Info
 			{
 				try
 				{
-					return CurrentProcess.ProcessName;
+					using var process = CurrentProcess;
+					return process.ProcessName;
 				}
 				catch ( Exception )
 				{
@@ -39,7 +40,8 @@ namespace Prisalor.DotNet.CalraRia.Info
 				try
 				{
 					// MainModule can throw when module access is denied, giving null.
-					return CurrentProcess.MainModule.FileName;
+					using var process = CurrentProcess;
+					return process.MainModule.FileName;
 				}
 				catch ( Exception )
 				{
