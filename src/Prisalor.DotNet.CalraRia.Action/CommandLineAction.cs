@@ -22,8 +22,7 @@ namespace Prisalor.DotNet.CalraRia.Action
       }
       private void OnRootHandle()
       {
-        CalraRiaAction prisalorBashSytleAction = new CalraRiaAction();
-        prisalorBashSytleAction.Write();
+        new CalraRiaAction().Write();
       }
       public int Run()
       {
