@@ -15,12 +15,12 @@ namespace Prisalor.DotNet.CalraRia.Action
       /// A null value is printed as a warning reading "unknown" rather than skipped, so every label
       /// always appears in the output.
       /// </summary>
-      private void ShowVariable(string variableCommentary, string? variableValue)
+      private void ShowVariable(string variableLabel, string? variableValue)
       {
         if (variableValue is null)
-          EWrite.Warn(variableCommentary +": unknown");
+          EWrite.Warn(variableLabel +": unknown");
         else
-          EWrite.Info(variableCommentary +": "+ variableValue);
+          EWrite.Info(variableLabel +": "+ variableValue);
       }
       /// <summary>
       /// All values are read into locals before any output, so a property that throws stops the
